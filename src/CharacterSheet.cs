@@ -1,0 +1,10 @@
+using UnityEngine;
+using Boo.Lang;
+
+/// <summary>
+/// Holds no members; attaching it adds nothing to the object.
+/// </summary>
+[System.Serializable]
+public class CharacterSheet : UnityEngine.MonoBehaviour
+{
+}

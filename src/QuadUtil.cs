@@ -1,0 +1,43 @@
+using UnityEngine;
+
+/// <summary>
+/// Static helpers for quad meshes, shared by result screens and the HUD.
+/// </summary>
+public class QuadUtil : MonoBehaviour {
+	public static void setAlphaOnCoroutine() {
+	}
+	
+	public static void setActiveFlagForChildren(GameObject obj, bool act) {
+	}
+	
+	/// <summary>
+	/// Splits an elapsed time across three number displays: minutes, seconds and a remainder.
+	/// </summary>
+	public static void numberDisplaySetTimeElapsed(GameObject min_nd, GameObject sec_nd, GameObject rest_nd, float in_t) {
+	}
+	
+	public static void setTextureCoordinates(GameObject element, Vector2 coords, Vector2 size, float tex_size) {
+	}
+	
+	public static void setColorsOnMesh(Mesh mesh, Color newColor) {
+	}
+	
+	public static void setColorsOnElement(GameObject element, Color newColor) {
+	}
+	
+	public static void setAlphaOnMesh(Mesh mesh, float alpha) {
+	}
+	
+	public static void setAlphaOnElement(GameObject element, float alpha) {
+	}
+
+	/// <summary>
+	/// Unlike the helpers above, this is an instance method and needs a QuadUtil object.
+	/// </summary>
+	public void setAlphaOnChildren(Transform t, float alpha) {
+	}
+	
+	
+	public void Main() {
+	}
+}

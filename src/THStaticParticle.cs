@@ -1,0 +1,140 @@
+using UnityEngine;
+
+[System.Serializable]
+public class THStaticParticle : MonoBehaviour
+{
+	public THParticleBase particleBase;
+	public float size;
+	public float randomSizeMin;
+	public float randomSizeMax;
+	public bool randomizeSize;
+	
+	public float textureSize;			//in tiles - how large do we intend the particle to render, for bounding box purposes?
+	public float elementSize;
+	public int elementIndex;
+	public float atlasGridStartOffsetY;
+	
+	public int randomAtlasElementStartIndex;			//what's the lowest index we can set this particle to?
+	public int randomAtlasElementEndIndex;			//what's the highest index we can set this this particle to?
+	public bool randomizeElement;					
+	
+	public float initialAlpha;
+	public float alpha;
+	public bool fadeAlpha;
+	
+	public bool randomizeInitialRotation;
+	public bool hasInitialDirection;
+	
+	public bool scaleGrows;
+	public float scaleGrowthPerSecond;
+	public float scaleGrowthPerSecondMax;
+	public float scaleGrowthPerSecondMin;
+	public bool randomizeScaleGrowth;
+	
+	public bool canHaveVerticalMovement;
+	
+	public bool rotates;
+	public bool randomizeRotation;
+	public float rotationValue;
+	public float rotationVelocity;
+	public float rotationVelocityMin;
+	public float rotationVelocityMax;
+	public bool moves;
+	public float initialVelocity;
+	public float velocity;
+	public float initialVelocityMin;
+	public float initialVelocityMax;
+	public bool velocityDecays;
+	
+	public float currentScale;
+	public Transform ourTransform;
+	public Mesh ourMesh;
+	
+	public void rerandomizeAttributes()
+	{
+		if(scaleGrows)
+		{
+			if(randomizeScaleGrowth)
+				scaleGrowthPerSecond = Random.Range(scaleGrowthPerSecondMin,scaleGrowthPerSecondMax);
+		}
+		if(hasInitialDirection)
+		{
+			if(randomizeRotation)
+				rotationValue = Random.Range(0,360);
+				
+			float velocityMult;
+			// Integer Random.Range(-1,1) excludes the upper bound, so velocityMult is only -1 or
+			// 0, never 1.
+			if(canHaveVerticalMovement)
+				velocityMult = Random.Range(-1,1);
+			else
+				velocityMult = 1;
+			// Mathf.Sin and Cos take radians, while rotationValue is drawn from 0 to 360.
+			particleBase.GetComponent<Rigidbody>().velocity = (new Vector3(Mathf.Sin(rotationValue),Mathf.Cos(rotationValue),0)*(Random.Range(initialVelocityMin,initialVelocityMax)*velocityMult));
+		}
+		else{
+			if(rotates)
+			{
+				particleBase.GetComponent<Rigidbody>().angularVelocity = new Vector3(particleBase.GetComponent<Rigidbody>().angularVelocity.x,particleBase.GetComponent<Rigidbody>().angularVelocity.y,rotationVelocity);
+			}
+			else
+			{
+				particleBase.GetComponent<Rigidbody>().angularVelocity = new Vector3(0,0,rotationVelocity);
+			}
+		}
+	}
+	
+	// Use this for initialization
+	public void Start ()
+	{
+		textureSize = 7f/32f;			//this isn't a terrific way to hardcode this, but it works..
+		// Assumes four UVs per atlas tile; a mesh with 4 UVs gives elementSize 0.9, one with 16
+		// gives 0.5 times 0.9, 0.225.
+		elementSize = (1.0f)/(((MeshFilter)GetComponent(typeof(MeshFilter))).mesh.uv.Length/4)*0.9f;
+		
+		rerandomizeAttributes();
+		
+		size = (float)Random.Range(randomSizeMin,randomSizeMax);
+		currentScale = size;
+		// Casts down the tile count per row: elementSize 0.225 gives 4 columns and 16 tiles.
+		int numXElements = (int)(1.0f/elementSize);	//hack for a perfect square layout
+		int numElements = numXElements*numXElements;
+		if(randomizeElement)
+		{
+			elementIndex = Random.Range(randomAtlasElementStartIndex,randomAtlasElementEndIndex);	//choose a random tile to display for the particle, based on its texture region
+		}
+		Vector2[] elementUVs = new Vector2[numElements*4];
+		float elementXMin; 
+		float elementYMin;
+		Vector2 uv;
+		int currentElement = 0;
+		for(int elementY = numXElements-1; elementY >= 0; elementY--)
+		{
+			for(int elementX = 0; elementX < numXElements; elementX++)
+			{
+				elementXMin = elementSize*((float)elementX);
+				// atlasGridStartOffsetY moves the whole grid down by that many tile heights in UV
+				// space.
+				elementYMin = (elementSize*((float)(elementY)))-(elementSize*atlasGridStartOffsetY);
+				// elementIndex offsets every quad's UV slot, so a nonzero index shifts writes and
+				// the last quads can run past the array end.
+				int uvIndex = (int)((currentElement*4)+elementIndex);
+
+				uv = new Vector2(elementXMin,elementYMin);
+				elementUVs[(int)uvIndex] = uv;																			
+				uv = new Vector2(elementXMin+elementSize,elementYMin);
+				elementUVs[(int)uvIndex+1] = uv;
+				uv = new Vector2(elementXMin,elementYMin+elementSize);
+				elementUVs[(int)uvIndex+2] = uv;
+				uv = new Vector2(elementXMin+elementSize,elementYMin+elementSize);
+				elementUVs[(int)uvIndex+3] = uv;
+				currentElement++;
+			}
+		}
+		((MeshFilter)GetComponent(typeof(MeshFilter))).mesh.uv = elementUVs;
+	}
+	
+	public void Main ()
+	{
+	}
+}
