@@ -4,7 +4,7 @@ using UnityEngine;
 /// Sits alongside PlaneBehavior; behavior and body are inspector references, so they need assigning
 /// before any move starts.
 /// </summary>
-public class MovementController : MonoBehaviour {
+public partial class MovementController : MonoBehaviour {
 	public PlaneBehavior behavior;
 
 	public Rigidbody body;

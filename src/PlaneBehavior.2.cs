@@ -4,6 +4,6 @@ using Boo.Lang;
 /// Holds no members; attaching it adds nothing to the object.
 /// </summary>
 [System.Serializable]
-public class PlaneBehavior : UnityEngine.MonoBehaviour
+public partial class PlaneBehavior : UnityEngine.MonoBehaviour
 {
 }

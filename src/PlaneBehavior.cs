@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// One component serves both player and AI planes; isPlayer picks the path.
 /// </summary>
-public class PlaneBehavior : MonoBehaviour {
+public partial class PlaneBehavior : MonoBehaviour {
 	// what kind of plane is this
 	public int planeType;
 	

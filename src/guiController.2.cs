@@ -5,6 +5,6 @@ using Boo.Lang;
 /// Holds no members; attaching it adds nothing to the object.
 /// </summary>
 [System.Serializable]
-public class guiController : UnityEngine.MonoBehaviour
+public partial class guiController : UnityEngine.MonoBehaviour
 {
 }

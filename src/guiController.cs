@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Builds and animates the whole HUD; the displayed bar values ease toward their targets.
 /// </summary>
-public class guiController : MonoBehaviour {
+public partial class guiController : MonoBehaviour {
 	public Transform GUIAnchor;
 	
 	public bool displayWaveStatus;

@@ -1,0 +1,9 @@
+using Boo.Lang;
+
+/// <summary>
+/// Holds no members; attaching it adds nothing to the object.
+/// </summary>
+[System.Serializable]
+public class ActivationEffect : UnityEngine.MonoBehaviour
+{
+}
