@@ -96,7 +96,7 @@ public static class Program
 		{
 			if(frame == 180)
 				menu.storyScreenAdvance();
-			if(frame == 240 || frame == 360)
+			if(frame == 240 || frame == 360 || frame == 480)
 				menu.displayCredits();
 			scene.RunFrame(1f / 60);
 			if(frame % 60 == 0)

@@ -45,9 +45,8 @@ public class MenuController : MonoBehaviour
 		fadePlane.renderer.sharedMaterial = fadeMaterial;
 		createElements ();						
 		loadScreenAlpha = 1;
-		// Starting fully faded (fadeValue 1) means enterGameRoutine's loop does not run when Start
-		// calls it, so the screen stays as set here until something lowers fadeValue.
-		fadeValue = 1;							//3 variables that entirely determine the menu initial state
+		// Starting at fadeValue 0 lets the enterGame that Start calls play its 2-second fade.
+		fadeValue = 0;							//3 variables that entirely determine the menu initial state
 		fadeoutInProgress = false;
 	}
 	
@@ -90,8 +89,6 @@ public class MenuController : MonoBehaviour
 		storyScreen_b.transform.parent = menuAnchor;
 		fadePlane.transform.parent = menuAnchor;
 		
-		// Zeroes the fade plane's particle alpha here, but Update reapplies fadeValue every frame,
-		// so this only holds until the first Update.
 		setAlphaOnElement(fadePlane,0);
 		
 		// These three indices must exist, so clickableObjects needs at least three entries or this
@@ -129,8 +126,8 @@ public class MenuController : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Toggles the credits: the first call slides them down to y 0 and blanks the click regions, a
-	/// later call slides them back up to y 9 without restoring the click regions.
+	/// Toggles the credits: one call slides them down to y 0 and switches off the clickables, the
+	/// next slides them back up to y 9 and switches the clickables on again.
 	/// </summary>
 	private IEnumerator displayCreditsRoutine()
 	{
@@ -162,8 +159,6 @@ public class MenuController : MonoBehaviour
 			yield break;
 		}
 		
-		// displayingCredits is never reset here, so every call after the first takes this
-		// slide-out path.
 		while(creditsScreen.transform.localPosition.y < 9)
 			{
 				creditsScreen.transform.localPosition = Vector3.MoveTowards(creditsScreen.transform.localPosition,new Vector3(0,9,0),15 * Time.deltaTime);
@@ -171,6 +166,11 @@ public class MenuController : MonoBehaviour
 			}
 			
 		creditsScreen.transform.localPosition = new Vector3(0,9,0);
+		for(int i = 0; i < clickableObjects.Length; i++)
+		{
+			clickableObjects[i].SetActive(true);
+		}
+		displayingCredits = false;
 		yield break;
 	}
 	
@@ -251,7 +251,7 @@ public class MenuController : MonoBehaviour
 		obj_1951text_b.renderer.material.SetColor("_EmissionColor",new Color(1,1,1,1-loadScreenAlpha));		
 		// Reading renderer.material gives this renderer its own material instance, so the load
 		// screen's tint is changed per object.
-		if(loadScreen.renderer.material.color.a != (loadScreenAlpha))
+		if(loadScreen.renderer.material.GetColor("_TintColor").a != (loadScreenAlpha))
 		{
 			Material mat = loadScreen.renderer.material;
 			// Clamping here keeps the decrement in enterGameRoutine from driving the tint below 0.
