@@ -101,7 +101,9 @@ public static class Program
 			scene.RunFrame(1f / 60);
 			if(frame % 60 == 0)
 			{
-				Console.WriteLine($"{frame / 60,2}s: {menu.menuAnchor.gameObject.GetComponentsInChildren<Transform>().Length - 1} elements under the menu anchor, music {(menu.musicSource.GetComponent<AudioSource>().isPlaying ? "playing" : "silent")}, fadeValue {menu.fadeValue:0.00}, loadScreenAlpha {menu.loadScreenAlpha:0.00}, story screens at y {menu.storyScreens[0].transform.localPosition.y:0.0} and {menu.storyScreens[1].transform.localPosition.y:0.0}, credits at y {menu.creditsScreen.transform.localPosition.y:0.0}; particles {smoke.gameObject.GetComponentsInChildren<THParticleBase>().Length} alive, {smoke.totalEmits} emitted");
+				THStaticParticle oldest = smoke.gameObject.GetComponentsInChildren<THStaticParticle>()[0];
+				Console.WriteLine($"{frame / 60,2}s: menu: {menu.menuAnchor.gameObject.GetComponentsInChildren<Transform>().Length - 1} elements under the anchor, music {(menu.musicSource.GetComponent<AudioSource>().isPlaying ? "playing" : "silent")}, fadeValue {menu.fadeValue:0.00} (fade plane's mesh alpha {menu.fadePlane.GetComponent<MeshFilter>().mesh.colors[0].a:0.00}), loadScreenAlpha {menu.loadScreenAlpha:0.00}, story screens at y {menu.storyScreens[0].transform.localPosition.y:0.0} and {menu.storyScreens[1].transform.localPosition.y:0.0}, credits at y {menu.creditsScreen.transform.localPosition.y:0.0}");
+				Console.WriteLine($"     smoke: {smoke.gameObject.GetComponentsInChildren<THParticleBase>().Length} particles alive, {smoke.totalEmits} emitted; the oldest at scale {oldest.ourTransform.localScale.x:0.00}, mesh alpha {oldest.ourMesh.colors[0].a:0.00}");
 			}
 		}
 	}

@@ -26,6 +26,15 @@ public class QuadUtil : MonoBehaviour {
 	}
 	
 	public static void setAlphaOnMesh(Mesh mesh, float alpha) {
+		Color[] colors = mesh.colors;
+		if(colors.Length == 0) {
+			colors = new Color[mesh.vertexCount];
+			for(int i = 0; i < colors.Length; i++)
+				colors[i] = new Color(1,1,1,1);
+		}
+		for(int i = 0; i < colors.Length; i++)
+			colors[i].a = alpha;
+		mesh.colors = colors;
 	}
 	
 	public static void setAlphaOnElement(GameObject element, float alpha) {

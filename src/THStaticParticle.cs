@@ -63,14 +63,13 @@ public class THStaticParticle : MonoBehaviour
 				rotationValue = Random.Range(0,360);
 				
 			float velocityMult;
-			// Integer Random.Range(-1,1) excludes the upper bound, so velocityMult is only -1 or
-			// 0, never 1.
+			// Integer Random.Range excludes its upper bound: this gives -1, 0 or 1.
 			if(canHaveVerticalMovement)
-				velocityMult = Random.Range(-1,1);
+				velocityMult = Random.Range(-1,2);
 			else
 				velocityMult = 1;
-			// Mathf.Sin and Cos take radians, while rotationValue is drawn from 0 to 360.
-			particleBase.GetComponent<Rigidbody>().velocity = (new Vector3(Mathf.Sin(rotationValue),Mathf.Cos(rotationValue),0)*(Random.Range(initialVelocityMin,initialVelocityMax)*velocityMult));
+			// Mathf.Sin and Cos take radians, while rotationValue is in degrees, from 0 to 360.
+			particleBase.GetComponent<Rigidbody>().velocity = (new Vector3(Mathf.Sin(rotationValue*Mathf.Deg2Rad),Mathf.Cos(rotationValue*Mathf.Deg2Rad),0)*(Random.Range(initialVelocityMin,initialVelocityMax)*velocityMult));
 		}
 		else{
 			if(rotates)
@@ -132,6 +131,19 @@ public class THStaticParticle : MonoBehaviour
 			}
 		}
 		((MeshFilter)GetComponent(typeof(MeshFilter))).mesh.uv = elementUVs;
+		ourTransform = transform;
+		ourMesh = ((MeshFilter)GetComponent(typeof(MeshFilter))).mesh;
+	}
+	
+	// Hands size and alpha on to what is drawn, after every Update of the frame
+	public void LateUpdate ()
+	{
+		if(scaleGrows)
+			currentScale += scaleGrowthPerSecond*Time.deltaTime;
+		ourTransform.localScale = new Vector3(currentScale,currentScale,currentScale);
+		if(fadeAlpha)
+			alpha = initialAlpha*Mathf.Clamp(particleBase.lifetime/particleBase.originalLifetime,0,1);	//fades out as the particle's life runs out
+		QuadUtil.setAlphaOnMesh(ourMesh,alpha);
 	}
 	
 	public void Main ()

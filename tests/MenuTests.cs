@@ -19,6 +19,13 @@ public class MenuTests
 			scene.RunFrame(1f / 60);
 	}
 
+	void AssertFadePlaneMeshFollowsFadeValue()
+	{
+		Color[] colors = menu.fadePlane.GetComponent<MeshFilter>().mesh.colors;
+		Assert.Equal(4, colors.Length);
+		Assert.All(colors, color => Assert.Equal(menu.fadeValue, color.a, 0.01f));
+	}
+
 	Transform[] ActiveUnderAnchor() => menu.menuAnchor.gameObject.GetComponentsInChildren<Transform>();
 
 	[Fact]
@@ -38,8 +45,10 @@ public class MenuTests
 	{
 		Run(1);
 		Assert.InRange(menu.fadeValue, 0.4f, 0.6f);
+		AssertFadePlaneMeshFollowsFadeValue();
 		Run(1.1f);
 		Assert.InRange(menu.fadeValue, 1, 1.01f);
+		AssertFadePlaneMeshFollowsFadeValue();
 		Assert.Equal(0, menu.loadScreenAlpha);
 		Assert.InRange(menu.fadePlane.GetComponent<THStaticParticle>().alpha, 1, 1.01f);
 		Assert.Equal(0, menu.loadScreen.renderer.material.GetColor("_TintColor").a);

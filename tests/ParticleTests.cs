@@ -95,4 +95,40 @@ public class ParticleTests
 		Assert.All(lifetimes, lifetime => Assert.InRange(lifetime, 1, 2));
 		Assert.True(lifetimes.Distinct().Count() > 1);
 	}
+
+	[Fact]
+	public void GrowingFadingParticleEndsItsLifeLargerAndNearlyTransparent()
+	{
+		emitter.particleLimit = 1;
+		prefabBase.originalLifetime = 1;
+		Run(2);
+		THStaticParticle particle = Particles().Single().GetComponent<THStaticParticle>();
+		float firstScale = particle.transform.localScale.x, lastScale = 0;
+		Color[] lastColors = null;
+		for(int frame = 0; frame < 20 && Particles().Length > 0; frame++)
+		{
+			lastScale = particle.transform.localScale.x;
+			lastColors = particle.GetComponent<MeshFilter>().mesh.colors;
+			Run(1);
+		}
+		Assert.InRange(lastScale - firstScale, 0.4f, 0.6f);
+		Assert.Equal(4, lastColors.Length);
+		Assert.All(lastColors, color => Assert.InRange(color.a, 0, 0.15f));
+	}
+
+	[Fact]
+	public void InitialDirectionOf90DegreesLaunchesAlongX()
+	{
+		emitter.particleLimit = 1;
+		Run(2);
+		THStaticParticle particle = Particles().Single().GetComponent<THStaticParticle>();
+		particle.hasInitialDirection = true;
+		particle.rotationValue = 90;
+		particle.initialVelocityMin = particle.initialVelocityMax = 3;
+		particle.rerandomizeAttributes();
+		Vector3 velocity = particle.GetComponent<Rigidbody>().velocity;
+		Assert.Equal(3, velocity.x, 4);
+		Assert.Equal(0, velocity.y, 4);
+		Assert.Equal(0, velocity.z, 4);
+	}
 }
