@@ -13,7 +13,7 @@ public static class Program
 		uv = new[] { new Vector2(0, 0), new Vector2(1, 0), new Vector2(0, 1), new Vector2(1, 1) },
 	};
 
-	public static GameObject Quad(Vector3 position)
+	static GameObject Quad(Vector3 position)
 	{
 		GameObject quad = new GameObject();
 		quad.transform.position = position;
