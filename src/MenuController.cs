@@ -33,6 +33,7 @@ public class MenuController : MonoBehaviour
 	public bool displayingCredits;					//are we currently displaying the credits screen instead of the main menu?
 	public int storyScreenIndex;					//what story screen are we currently on?
 	public Rect[] clickRects;						//these are extracted from clickableObjects, and simpler elements used for the actual hit tests
+	private Rect[] clickRectsBeforeCredits;			//the click regions as they were before the credits zeroed them
 	public GameObject[] clickableObjects;			//an array of objects that are "clicked" on to run particular menu items; code mostly handles this; we actually recolor these in the editor to create the click regions
 	public GameObject musicSource;					//our instance of the music source prefab
 	public AudioClip menuClip;						//the sound file used as the intro menu music
@@ -127,7 +128,7 @@ public class MenuController : MonoBehaviour
 	
 	/// <summary>
 	/// Toggles the credits: one call slides them down to y 0 and switches off the clickables, the
-	/// next slides them back up to y 9 and switches the clickables on again.
+	/// next slides them back up to y 9 and switches the clickables and their click regions on again.
 	/// </summary>
 	private IEnumerator displayCreditsRoutine()
 	{
@@ -149,6 +150,7 @@ public class MenuController : MonoBehaviour
 			{
 				clickableObjects[i].SetActive(false);
 			}
+			clickRectsBeforeCredits = (Rect[])clickRects.Clone();
 			for(int i = 0; i < clickRects.Length; i++)
 			{
 				// Zero-size rects cannot contain a point, which disables hit tests while credits
@@ -170,6 +172,7 @@ public class MenuController : MonoBehaviour
 		{
 			clickableObjects[i].SetActive(true);
 		}
+		clickRectsBeforeCredits.CopyTo(clickRects,0);
 		displayingCredits = false;
 		yield break;
 	}
@@ -219,8 +222,9 @@ public class MenuController : MonoBehaviour
 			}
 		}
 		// If storyScreenIndex is already at or past the array length, currentStory is still null
-		// here.
-		currentStory.transform.localPosition = Vector3.zero;
+		// here, and there is nothing to snap.
+		if(currentStory != null)
+			currentStory.transform.localPosition = Vector3.zero;
 		storyScreenIndex++;
 		// Reaching the end of the story array hands off to enterGame and stops this routine.
 		if(storyScreenIndex >= storyScreens.Length)

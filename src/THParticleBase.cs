@@ -33,6 +33,7 @@ public class THParticleBase : MonoBehaviour
 			// SendMessage by name: renaming emittedParticleWillDie on the emitter silently breaks
 			// the particle count.
 			originEmitter.SendMessage("emittedParticleWillDie",this.gameObject);
+			Destroy(this.gameObject.renderer.material);	//emit gave this particle its own copy of the material
 			Destroy(this.gameObject);
 		}
 		lifetime-=Time.deltaTime;

@@ -100,7 +100,7 @@ public class THStaticParticle : MonoBehaviour
 		int numElements = numXElements*numXElements;
 		if(randomizeElement)
 		{
-			elementIndex = Random.Range(randomAtlasElementStartIndex,randomAtlasElementEndIndex);	//choose a random tile to display for the particle, based on its texture region
+			elementIndex = Random.Range(randomAtlasElementStartIndex,randomAtlasElementEndIndex+1);	//choose a random tile to display for the particle, based on its texture region
 		}
 		Vector2[] elementUVs = new Vector2[numElements*4];
 		float elementXMin; 
@@ -115,9 +115,7 @@ public class THStaticParticle : MonoBehaviour
 				// atlasGridStartOffsetY moves the whole grid down by that many tile heights in UV
 				// space.
 				elementYMin = (elementSize*((float)(elementY)))-(elementSize*atlasGridStartOffsetY);
-				// elementIndex offsets every quad's UV slot, so a nonzero index shifts writes and
-				// the last quads can run past the array end.
-				int uvIndex = (int)((currentElement*4)+elementIndex);
+				int uvIndex = (int)(currentElement*4);
 
 				uv = new Vector2(elementXMin,elementYMin);
 				elementUVs[(int)uvIndex] = uv;																			

@@ -59,8 +59,8 @@ namespace UnityEngine
 			{
 				if(obj is Component component)
 					component.gameObject.components.Remove(component);
-				else
-					Remove(((GameObject)obj).transform);
+				else if(obj is GameObject gameObject)
+					Remove(gameObject.transform);
 			}
 			destroyed.Clear();
 		}

@@ -55,15 +55,17 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void DisplayCreditsTogglesTheCreditsAndTheClickables()
+	public void DisplayCreditsTogglesTheCreditsTheClickablesAndTheirClickRegions()
 	{
 		Run(2.1f);
+		menu.clickRects[0] = new Rect { width = 2, height = 1 };
 		foreach((float y, bool clickablesOn) in new[] { (0f, false), (9f, true), (0f, false) })
 		{
 			menu.displayCredits();
 			Run(1);
 			Assert.Equal(y, menu.creditsScreen.transform.localPosition.y);
 			Assert.All(menu.clickableObjects, clickable => Assert.Equal(clickablesOn, ActiveUnderAnchor().Contains(clickable.transform)));
+			Assert.Equal(clickablesOn ? 2 : 0, menu.clickRects[0].width);
 		}
 	}
 

@@ -97,10 +97,11 @@ public class ParticleTests
 	}
 
 	[Fact]
-	public void GrowingFadingParticleEndsItsLifeLargerAndNearlyTransparent()
+	public void GrowingFadingParticleOnANonzeroTileEndsItsLifeLargerAndNearlyTransparent()
 	{
 		emitter.particleLimit = 1;
 		prefabBase.originalLifetime = 1;
+		emitter.particlePrefab.GetComponent<THStaticParticle>().elementIndex = 1;
 		Run(2);
 		THStaticParticle particle = Particles().Single().GetComponent<THStaticParticle>();
 		float firstScale = particle.transform.localScale.x, lastScale = 0;
