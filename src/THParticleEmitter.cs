@@ -37,7 +37,7 @@ public class THParticleEmitter : MonoBehaviour
 		// immediately.
 		particleCount++;																							//we're about to emit a particle, so make sure we remember that
 		// Adding 90 degrees on X turns the particle's up axis to match the emitter's facing, which
-		// line 320 uses as launch direction.
+		// emit below uses as launch direction.
 		GameObject particle = (GameObject)Instantiate(particlePrefab,particleAnchor.transform.position,Quaternion.Euler(transform.rotation.eulerAngles + new Vector3(90,0,0)));	//create a particle at the specified position/orientation
 		particle.renderer.enabled = true;																		//make sure its renderer is enabled - the prefab might not be...
 		particle.renderer.materials[0].color = new Color(0.3f,0.3f,0.3f,1);

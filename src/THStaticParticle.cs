@@ -89,11 +89,11 @@ public class THStaticParticle : MonoBehaviour
 		textureSize = 7f/32f;			//this isn't a terrific way to hardcode this, but it works..
 		// Assumes four UVs per atlas tile; a mesh with 4 UVs gives elementSize 0.9, one with 16
 		// gives 0.5 times 0.9, 0.225.
-		elementSize = (1.0f)/(((MeshFilter)GetComponent(typeof(MeshFilter))).mesh.uv.Length/4)*0.9f;
+		elementSize = (1.0f)/(GetComponent<MeshFilter>().mesh.uv.Length/4)*0.9f;
 		
 		rerandomizeAttributes();
 		
-		size = (float)Random.Range(randomSizeMin,randomSizeMax);
+		size = Random.Range(randomSizeMin,randomSizeMax);
 		currentScale = size;
 		// Casts down the tile count per row: elementSize 0.225 gives 4 columns and 16 tiles.
 		int numXElements = (int)(1.0f/elementSize);	//hack for a perfect square layout
@@ -105,32 +105,27 @@ public class THStaticParticle : MonoBehaviour
 		Vector2[] elementUVs = new Vector2[numElements*4];
 		float elementXMin; 
 		float elementYMin;
-		Vector2 uv;
 		int currentElement = 0;
 		for(int elementY = numXElements-1; elementY >= 0; elementY--)
 		{
 			for(int elementX = 0; elementX < numXElements; elementX++)
 			{
-				elementXMin = elementSize*((float)elementX);
+				elementXMin = elementSize*elementX;
 				// atlasGridStartOffsetY moves the whole grid down by that many tile heights in UV
 				// space.
-				elementYMin = (elementSize*((float)(elementY)))-(elementSize*atlasGridStartOffsetY);
-				int uvIndex = (int)(currentElement*4);
+				elementYMin = (elementSize*elementY)-(elementSize*atlasGridStartOffsetY);
+				int uvIndex = currentElement*4;
 
-				uv = new Vector2(elementXMin,elementYMin);
-				elementUVs[(int)uvIndex] = uv;																			
-				uv = new Vector2(elementXMin+elementSize,elementYMin);
-				elementUVs[(int)uvIndex+1] = uv;
-				uv = new Vector2(elementXMin,elementYMin+elementSize);
-				elementUVs[(int)uvIndex+2] = uv;
-				uv = new Vector2(elementXMin+elementSize,elementYMin+elementSize);
-				elementUVs[(int)uvIndex+3] = uv;
+				elementUVs[uvIndex] = new Vector2(elementXMin,elementYMin);
+				elementUVs[uvIndex+1] = new Vector2(elementXMin+elementSize,elementYMin);
+				elementUVs[uvIndex+2] = new Vector2(elementXMin,elementYMin+elementSize);
+				elementUVs[uvIndex+3] = new Vector2(elementXMin+elementSize,elementYMin+elementSize);
 				currentElement++;
 			}
 		}
-		((MeshFilter)GetComponent(typeof(MeshFilter))).mesh.uv = elementUVs;
+		GetComponent<MeshFilter>().mesh.uv = elementUVs;
 		ourTransform = transform;
-		ourMesh = ((MeshFilter)GetComponent(typeof(MeshFilter))).mesh;
+		ourMesh = GetComponent<MeshFilter>().mesh;
 	}
 	
 	// Hands size and alpha on to what is drawn, after every Update of the frame

@@ -92,11 +92,6 @@ namespace UnityEngine
 			return components.OfType<T>().FirstOrDefault();
 		}
 
-		public Component GetComponent(Type type)
-		{
-			return components.FirstOrDefault(type.IsInstanceOfType);
-		}
-
 		/// <summary>The components of this object and of its active children, at any depth.</summary>
 		public T[] GetComponentsInChildren<T>()
 		{
@@ -138,11 +133,6 @@ namespace UnityEngine
 		public T GetComponent<T>()
 		{
 			return gameObject.GetComponent<T>();
-		}
-
-		public Component GetComponent(Type type)
-		{
-			return gameObject.GetComponent(type);
 		}
 	}
 
