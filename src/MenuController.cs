@@ -260,8 +260,7 @@ public class MenuController : MonoBehaviour
 			Material mat = loadScreen.renderer.material;
 			// Clamping here keeps the decrement in enterGameRoutine from driving the tint below 0.
 			loadScreenAlpha = Mathf.Clamp(loadScreenAlpha,0,1);
-			Color newColor = new Color(1,1,1,loadScreenAlpha);
-			mat.SetColor("_TintColor",newColor);
+			mat.SetColor("_TintColor",new Color(1,1,1,loadScreenAlpha));
 		}
 		
 		setAlphaOnElement(fadePlane,fadeValue);
